@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class backgroundanimation : MonoBehaviour 
+{
+	protected Animator back_Animator;
+	public float cd = 2f;
+	private float d;
+	// Use this for initialization
+	void Start () 
+	{
+		back_Animator = GetComponentInChildren<Animator>();
+		// Resets the time scale here, since other scripts set it to zero to pause.
+		Time.timeScale = 1f;
+		back_Animator.speed=0.4f;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		d += Time.deltaTime;
+		// Once d reaches cd the flag is set every frame; d is never reset.
+		if(d >= cd){
+			back_Animator.SetBool("stayss", true); 
+		}
+	}
+
+	
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Drops pairs of rigidbodies once the health meter falls below each threshold.
+/// </summary>
+public class dou : MonoBehaviour {
+
+	public int ove;
+	public int ove2;
+	public int ove3;
+	private int overh;
+	public GameObject gcam;
+	public GameObject[] douuu;
+	
+	// Use this for initialization
+	void Start () 
+	{
+		gcam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject; 
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Health is read from guiPic.i on the object tagged "nguiCamera".
+		overh = gcam.GetComponent<guiPic>().i;
+		// Release is permanent: nothing sets the bodies kinematic again when health recovers.
+		if(overh<ove){
+			douuu[1].rigidbody.isKinematic = false;
+			douuu[1].rigidbody.useGravity  = true;
+			douuu[0].rigidbody.isKinematic = false;
+			douuu[0].rigidbody.useGravity  = true;
+		}
+		
+		if(overh<ove2){
+			douuu[2].rigidbody.isKinematic = false;
+			douuu[2].rigidbody.useGravity  = true;
+			douuu[3].rigidbody.isKinematic = false;
+			douuu[3].rigidbody.useGravity  = true;
+		}
+
+		// Index 4 is skipped; the third pair is entries 5 and 6.
+		if(overh<ove3){
+			douuu[5].rigidbody.isKinematic = false;
+			douuu[5].rigidbody.useGravity  = true;
+			douuu[6].rigidbody.isKinematic = false;
+			douuu[6].rigidbody.useGravity  = true;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class guiMission : MonoBehaviour {
+	private float i;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Hides the pop-up after 3 seconds of scaled time and resets so it counts again when
+		// re-shown.
+		i += Time.deltaTime;
+		if(i >= 3){
+			gameObject.SetActive(false);
+			i = 0;
+		}
+	}
+}
