@@ -38,12 +38,11 @@ public class dou : MonoBehaviour {
 			douuu[3].rigidbody.useGravity  = true;
 		}
 
-		// Index 4 is skipped; the third pair is entries 5 and 6.
 		if(overh<ove3){
+			douuu[4].rigidbody.isKinematic = false;
+			douuu[4].rigidbody.useGravity  = true;
 			douuu[5].rigidbody.isKinematic = false;
 			douuu[5].rigidbody.useGravity  = true;
-			douuu[6].rigidbody.isKinematic = false;
-			douuu[6].rigidbody.useGravity  = true;
 		}
 	}
 }

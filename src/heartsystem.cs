@@ -49,12 +49,10 @@ public class heartsystem : MonoBehaviour
 			hint=1;
 		}
 		
-		// Order matters at exactly 70 and 100: the final check wins and sets hint 0.
 		if(guiCam.GetComponent<guiPic>().i<=70){
 			hint=2;
 		}
-		// Example: i = 100 sets hint 1, then 0 here; i = 101 stays 1.
-		if(guiCam.GetComponent<guiPic>().i>=70 && guiCam.GetComponent<guiPic>().i<=100){
+		if(guiCam.GetComponent<guiPic>().i>70 && guiCam.GetComponent<guiPic>().i<100){
 			hint=0;
 		}
 	}

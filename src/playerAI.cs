@@ -135,7 +135,7 @@ public class playerAI : MonoBehaviour
                 player_Animator.SetBool("jumpL", true);
                 player_Animator.SetBool("walkR", false);
                 player_Animator.SetBool("walkL", false);
-                player_Animator.SetBool("jumpR", false);
+                player_Animator.SetBool("catchR", false);
                 player_Animator.SetBool("catchL", false);
                 player_Animator.SetBool("catchRS", false);
                 player_Animator.SetBool("catchLS", false);
@@ -202,7 +202,7 @@ public class playerAI : MonoBehaviour
                 player_Animator.SetBool("catchL", false);
                 player_Animator.SetBool("catchRS", false);
                 player_Animator.SetBool("catchLS", false);
-                player_Animator.SetBool("pl", false);
+                player_Animator.SetBool("pa", false);
                 player_Animator.SetBool("hr", false);
                 player_Animator.SetBool("hl", false);
                 t += Time.deltaTime;
