@@ -105,7 +105,7 @@ namespace UnityEngine
 		{
 			return objects.Where(g => g.live).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 		}
-		internal static IEnumerable<BoxCollider> Boxes()
+		internal static List<BoxCollider> Boxes()
 		{
 			return objects.Where(g => g.live).SelectMany(g => g.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
 		}
@@ -177,7 +177,7 @@ namespace UnityEngine
 		/// </summary>
 		static void Triggers()
 		{
-			var boxes = Boxes().ToList();
+			var boxes = Boxes();
 			var now = new HashSet<(BoxCollider, BoxCollider)>();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++)
