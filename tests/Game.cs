@@ -2,13 +2,13 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Looks into the running scene for the tests, and starts the first level past its three pages.
+/// Looks into the running scene for the tests, and starts a level past the first level's three pages.
 /// </summary>
 static class Game
 {
-	public static Play Level()
+	public static Play Level(int scene = 3)
 	{
-		var play = new Play(3);
+		var play = new Play(scene);
 		for (int i = 0; i < 3; i++)
 			play.Click("nguioops1");
 		return play;

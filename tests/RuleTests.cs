@@ -52,10 +52,7 @@ public class RuleTests
 		Assert.Equal(2, Key("Level"));
 		foreach (var (level, open, opened) in new[] { (0, 1, 1), (1, 1, 2), (2, 2, 2) })
 		{
-			play = new Play(level + 3);
-			play.Click("nguioops1");
-			play.Click("nguioops1");
-			play.Click("nguioops1");
+			play = Level(level + 3);
 			PlayerPrefs.SetInt("Level", level);
 			PlayerPrefs.SetInt("OpenLevel", open);
 			Put(36);
