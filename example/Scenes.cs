@@ -54,9 +54,7 @@ public static class Scenes
 		var pic = start.AddComponent<guiStartpic>();
 		pic.me = Sprite(start, "1start");
 		pic.i = 0.1f;
-		var back = Make("background");
-		back.AddComponent<Animator>();
-		back.AddComponent<backgroundanimation>();
+		Background();
 		var menu = Make("menu");
 		menu.AddComponent<Animator>();
 		menu.AddComponent<mstay>();
@@ -67,6 +65,13 @@ public static class Scenes
 		Make("camera", 0, 0, -10, "MainCamera").AddComponent<lockCamera>();
 	}
 
+	static void Background()
+	{
+		var back = Make("background");
+		back.AddComponent<Animator>();
+		back.AddComponent<backgroundanimation>();
+	}
+
 	static void Choose()
 	{
 		foreach (var tag in new[] { "nguiChoBack", "nguiChoGo", "nguinextchoose1", "nguinextchoose2" })
@@ -74,6 +79,7 @@ public static class Scenes
 		var pics = Make("levelPictures").AddComponent<guiChosepic>();
 		pics.pic = Many("picture", 3).Select(g => Sprite(g, "")).ToArray();
 		pics.box = Many("levelBox", 8);
+		Background();
 	}
 
 	/// <summary>

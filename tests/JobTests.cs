@@ -245,8 +245,14 @@ public class JobTests
 		Assert.True(Hud.box[14].activeSelf);
 		play.Click("nguiNext");
 		Assert.Equal((4, 1), (Host.scene, PlayerPrefs.GetInt("Level")));
+		PlayerPrefs.SetInt("GameOver", 1);
+		play.Wait(1);
+		Assert.Equal(0, Time.timeScale);
 		play.Click("nguiOptation");
 		Assert.Equal(1, Host.scene);
+		play.Click("nguiChoGo");
+		play.Wait(260);
+		Assert.Equal(4, Host.scene);
 		new Play(4).Click("nguiExit");
 		Assert.Equal(0, Host.scene);
 	}
