@@ -81,8 +81,9 @@ namespace UnityEngine
 			if (Time.timeScale > 0)
 			{
 				Each("FixedUpdate");
-				Fall();
-				Triggers();
+				var boxes = Boxes();
+				Fall(boxes);
+				Triggers(boxes);
 			}
 			Wake();
 			Each("Update");
@@ -149,10 +150,10 @@ namespace UnityEngine
 		/// <summary>
 		/// Bodies with gravity fall, and land on top of a solid collider below their middle.
 		/// </summary>
-		static void Fall()
+		static void Fall(List<BoxCollider> boxes)
 		{
-			var solids = Boxes().Where(c => !c.isTrigger).ToList();
-			foreach (var g in objects.ToArray())
+			var solids = boxes.Where(c => !c.isTrigger).ToList();
+			foreach (var g in objects)
 			{
 				var body = g.rigidbody;
 				if (!g.live || body is null || !body.useGravity || body.isKinematic)
@@ -175,9 +176,8 @@ namespace UnityEngine
 		/// <summary>
 		/// Overlapping pairs with a trigger get Enter the first step, Stay every step, Exit after.
 		/// </summary>
-		static void Triggers()
+		static void Triggers(List<BoxCollider> boxes)
 		{
-			var boxes = Boxes();
 			var now = new HashSet<(BoxCollider, BoxCollider)>();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++)
