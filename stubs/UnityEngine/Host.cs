@@ -71,7 +71,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Host surface: one frame. While time runs: FixedUpdate, falling bodies, trigger messages;
-		/// then Update, due coroutines and invokes; destroyed objects go, a loaded scene comes.
+		/// then Update, due coroutines and invokes; destroyed objects go, a loaded scene comes, and
+		/// what became active starts before the host's next input, as a next frame's clicks would.
 		/// </summary>
 		public static void Step()
 		{
@@ -100,6 +101,7 @@ namespace UnityEngine
 			Input.mouseUp = false;
 			if (nextScene >= 0)
 				Load(nextScene);
+			Wake();
 		}
 
 		static List<MonoBehaviour> Live()
