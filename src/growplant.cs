@@ -31,14 +31,14 @@ public class growplant : MonoBehaviour
 		kammm = GameObject.FindGameObjectWithTag("MainCamera").gameObject;
 	}
 
-	void FixedUpdate () 
+	void Update () 
 	{
-		// Polled in FixedUpdate, so a mouse-up between physics steps can be missed.
+		// A mouse-up lasts one frame, so it is read here; a paused game ignores it, as before.
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		if(Physics.Raycast(ray, out hit))
 		{
-			if(Input.GetMouseButtonUp(0))
+			if(Input.GetMouseButtonUp(0) && Time.timeScale > 0)
 			{
 				// CreateStart holds the chosen plant type, 1 to 3; it is also the index into
 				// plantsPrefab, so that array needs four entries.

@@ -32,6 +32,8 @@ public class guiBotton : MonoBehaviour {
 			}
 			if(moveMath == 4){
 				StartCoroutine (jumpp (0.5f));
+				testtime += Time.deltaTime;
+				aa = testtime < 1;
 			}
 		}
 	}
@@ -159,8 +161,7 @@ public class guiBotton : MonoBehaviour {
 				moveMath = 3;
 				aa = true;
 			}
-			// testtime only grows on press events, so the jump stays on until a press arrives with
-			// at least one second accumulated.
+			// testtime grows each frame the jump is held, and the jump stops after one second.
 			if(gameObject.tag == "nguiJump"){
 				moveMath = 4;
 				testtime += Time.deltaTime;

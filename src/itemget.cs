@@ -71,8 +71,9 @@ public class itemget : MonoBehaviour {
 					if(playyy.GetComponent<playerAI>().haveant)
 					{
 						aa = 2;
+						// The guard holds until item_animation destroys the item, 0.8 s on.
 						if(!eat){
-						StartCoroutine(getitem(0.5f));
+						StartCoroutine(getitem(0.8f));
 						}
 					}
 

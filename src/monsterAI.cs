@@ -129,10 +129,10 @@ public class monsterAI : MonoBehaviour {
 	}
 	void OnTriggerExit(Collider mov)
 	{
-		// Any exit destroys the body clone, whatever collider left.
-		Destroy(boddddy);
 		if(mov.gameObject.tag == "player")
 		{
+			// Only the player's exit destroys the body clone that attack faces.
+			Destroy(boddddy);
 			state = 0;
 			
 		}

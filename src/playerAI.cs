@@ -30,6 +30,7 @@ public class playerAI : MonoBehaviour
     public AudioClip[] pbgm;
     public GameObject clossss;
     public bool jumppp;
+    bool spaceUp;
     float timeUP;
     public GameObject grayGui;
     public static bool antcango;
@@ -43,6 +44,13 @@ public class playerAI : MonoBehaviour
         player_Animator = GetComponentInChildren<Animator>();
         jumppp = false;
         antcango = true;
+    }
+    void Update()
+    {
+        if (Input.GetKeyUp("space") && Time.timeScale > 0)
+        {
+            spaceUp = true;
+        }
     }
     void FixedUpdate()
     {
@@ -254,9 +262,10 @@ public class playerAI : MonoBehaviour
             playerstate = 4;
             transform.Translate(Time.deltaTime * playerspeed, 0, 0);
         }
-        // Jump fires on release of space, not on press.
-        if (Input.GetKeyUp("space"))
+        // Jump fires on release of space, not on press; Update keeps the release for this step.
+        if (spaceUp)
         {
+            spaceUp = false;
             playerstate = 5;
             jumppp = true;
             gameObject.rigidbody.useGravity = true;

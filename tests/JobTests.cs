@@ -87,6 +87,7 @@ public class JobTests
 		play.Key("s", 1);
 		Assert.Equal(3, player.playerstate);
 		play.Key("space", 1);
+		play.Wait(1);
 		Assert.Equal(5, player.playerstate);
 		Assert.True(At("player").y > 0.5f);
 		player.playerstate = 8;
@@ -115,6 +116,11 @@ public class JobTests
 		Assert.True(At("player").y > 0.7f);
 		play.Wait(30);
 		Assert.False(Hud.box[16].activeSelf);
+		var jump = GameObject.FindWithTag("nguiJump");
+		jump.SendMessage("OnPress", true);
+		play.Wait(80);
+		Assert.Equal(0.5f, At("player").y, 3);
+		jump.SendMessage("OnPress", false);
 	}
 
 	[Fact]
@@ -265,6 +271,7 @@ public class JobTests
 		play.Key("a", 25);
 		int meter = Meter.i;
 		ClickOn(play, "mao");
+		play.Wait(1);
 		Assert.Equal(1, PlayerPrefs.GetInt("Mao"));
 		Assert.Equal(meter + 5, Meter.i);
 		Assert.True(Hud.box[11].activeSelf);
@@ -286,8 +293,7 @@ public class JobTests
 			play.Wait(50);
 			Assert.Equal(0, Count(item));
 		}
-		Assert.Equal((1, 1), (PlayerPrefs.GetInt("Grem"), PlayerPrefs.GetInt("Skin")));
-		Assert.True(PlayerPrefs.GetInt("SmartMao") > 0 && PlayerPrefs.GetInt("Water") > 0);
+		Assert.Equal((1, 1, 1, 1), (PlayerPrefs.GetInt("Grem"), PlayerPrefs.GetInt("Skin"), PlayerPrefs.GetInt("SmartMao"), PlayerPrefs.GetInt("Water")));
 		Assert.True(Player.haveant && Player.havewater);
 	}
 
@@ -353,6 +359,11 @@ public class JobTests
 		Assert.True(Hud.box[15].activeSelf && Named("hurtWarningBox").activeSelf);
 		play.Wait(251);
 		Assert.InRange(Meter.i, meter - 13, meter - 10);
+		var flower = Object.Instantiate(Named("planter").GetComponent<growplant>().plantsPrefab[1], At("monster"), Quaternion.identity) as GameObject;
+		play.Wait(1);
+		flower.transform.position = new Vector3(0, 10, 0);
+		play.Wait(1);
+		Assert.Equal(1, Count("body"));
 		Put(0);
 		play.Wait(1);
 		Assert.Equal(0, Count("body"));

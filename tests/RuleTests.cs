@@ -27,6 +27,7 @@ public class RuleTests
 		play.Key("a", 25);
 		int meter = Meter.i;
 		ClickOn(play, "mao");
+		play.Wait(1);
 		Assert.Equal(9, Key("Mao"));
 		Assert.Equal(meter + 5, Meter.i);
 		Put(At("smart").x);
@@ -150,7 +151,7 @@ public class RuleTests
 		play.Wait(1);
 		Assert.True(Flag("player", "catchR"));
 		play.Key("space", 1);
-		play.Wait(1);
+		play.Wait(2);
 		Assert.True(Flag("player", "jumpR"));
 		Assert.False(Flag("player", "catchR"));
 		Put(4);
