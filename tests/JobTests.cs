@@ -368,7 +368,7 @@ public class JobTests
 		play.Wait(1);
 		Assert.Equal(0, Count("body"));
 		var monster = Named("monster").GetComponent<monsterAI>();
-		Object.Instantiate(Named("planter").GetComponent<growplant>().plantsPrefab[1], At("monster"), Quaternion.identity);
+		flower.transform.position = At("monster");
 		play.Wait(100);
 		Assert.InRange(monster.hp, 1, 480);
 		Assert.Equal(1, monster.state);
