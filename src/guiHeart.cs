@@ -12,11 +12,11 @@ public class guiHeart : MonoBehaviour {
 	public UISprite werrn;
 	public UISprite heartt;
 	public GameObject wer;
-	private bool okno;
+	private bool lighting;
 	public GameObject[] box;
 	public int romo = 1;
 	public Quaternion romath = Quaternion.identity;
-	private bool oknno;
+	private bool beating;
 	// Use this for initialization
 	
 	void Start () {
@@ -27,37 +27,37 @@ public class guiHeart : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// okno gates the light-and-rotation cycle and oknno the heart icon, so each runs one
+		// lighting gates the light-and-rotation cycle and beating the heart icon, so each runs one
 		// coroutine at a time.
 		if(guiCam.GetComponent<guiPic>().i > 70 && guiCam.GetComponent<guiPic>().i < 100){
-			if(!okno){
-				StartCoroutine(aaa(aa));
+			if(!lighting){
+				StartCoroutine(normalLights(aa));
 				wer.SetActive(false);
 			}
-			if(!oknno){
-				StartCoroutine(ddd(0.25f));
+			if(!beating){
+				StartCoroutine(normalBeat(0.25f));
 			}
 		}
 		if(guiCam.GetComponent<guiPic>().i <= 70){
-			if(!okno){
-				StartCoroutine(bbb(aa));
+			if(!lighting){
+				StartCoroutine(lowLights(aa));
 				wer.SetActive(true);
 				// Warning frames run only when a light cycle starts, faster at the high end (0.1s)
 				// than the low (0.4s).
-				StartCoroutine(werrning(0.4f));
+				StartCoroutine(warning(0.4f));
 			}
-			if(!oknno){
-				StartCoroutine(eee(0.3f));
+			if(!beating){
+				StartCoroutine(lowBeat(0.3f));
 			}
 		}
 		if(guiCam.GetComponent<guiPic>().i >= 100){
-			if(!okno){
-				StartCoroutine(ccc(aa));
+			if(!lighting){
+				StartCoroutine(fastLights(aa));
 				wer.SetActive(true);
-				StartCoroutine(werrning(0.1f));
+				StartCoroutine(warning(0.1f));
 			}
-			if(!oknno){
-				StartCoroutine(fff(0.2f));
+			if(!beating){
+				StartCoroutine(fastBeat(0.2f));
 			}
 		}
 	}
@@ -65,8 +65,8 @@ public class guiHeart : MonoBehaviour {
 	/// Each light cycle sets aa for the next one, so the first uses 0.2s steps and later ones 0.05,
 	/// 0.1 or 0.03.
 	/// </summary>
-	IEnumerator aaa(float i){
-		okno = true;
+	IEnumerator normalLights(float i){
+		lighting = true;
 		aa = 0.05f;
 		thisbox.spriteName = "heart-light-1";
 		yield return new WaitForSeconds (i);
@@ -99,10 +99,10 @@ public class guiHeart : MonoBehaviour {
 		romath.eulerAngles = new Vector3(0,0,ro);
 		box[0].transform.rotation = romath;
 		box[1].transform.rotation = romath;
-		okno = false;
+		lighting = false;
 	}
-	IEnumerator bbb(float i){
-		okno = true;
+	IEnumerator lowLights(float i){
+		lighting = true;
 		aa = 0.1f;
 		thisbox.spriteName = "heart-light-1";
 		yield return new WaitForSeconds (i);
@@ -132,10 +132,10 @@ public class guiHeart : MonoBehaviour {
 		romath.eulerAngles = new Vector3(0,0,ro);
 		box[0].transform.rotation = romath;
 		box[1].transform.rotation = romath;
-		okno = false;
+		lighting = false;
 	}
-	IEnumerator ccc(float i){
-		okno = true;
+	IEnumerator fastLights(float i){
+		lighting = true;
 		aa = 0.03f;
 		heartt.spriteName = "heart-fast";
 		thisbox.spriteName = "heart-light-1";
@@ -166,9 +166,9 @@ public class guiHeart : MonoBehaviour {
 		romath.eulerAngles = new Vector3(0,0,ro);
 		box[0].transform.rotation = romath;
 		box[1].transform.rotation = romath;
-		okno = false;
+		lighting = false;
 	}
-	IEnumerator werrning(float i){
+	IEnumerator warning(float i){
 		werrn.spriteName = "warning4";
 		yield return new WaitForSeconds (i);
 		werrn.spriteName = "warning3";
@@ -185,28 +185,28 @@ public class guiHeart : MonoBehaviour {
 		yield return new WaitForSeconds (i);
 
 	}
-	IEnumerator ddd(float i){
-		oknno = true;
+	IEnumerator normalBeat(float i){
+		beating = true;
 		heartt.spriteName = "heart-normal-1";
 		yield return new WaitForSeconds (i);
 		heartt.spriteName = "heart-normal_2";
 		yield return new WaitForSeconds (i);
-		oknno = false;
+		beating = false;
 	}
-	IEnumerator eee(float i){
-		oknno = true;
+	IEnumerator lowBeat(float i){
+		beating = true;
 		heartt.spriteName = "heart-low";
 		yield return new WaitForSeconds (i);
 		heartt.spriteName = "heart-low_2";
 		yield return new WaitForSeconds (i);
-		oknno = false;
+		beating = false;
 	}
-	IEnumerator fff(float i){
-		oknno = true;
+	IEnumerator fastBeat(float i){
+		beating = true;
 		heartt.spriteName = "heart-fast";
 		yield return new WaitForSeconds (i);
 		heartt.spriteName = "heart-fast_2";
 		yield return new WaitForSeconds (i);
-		oknno = false;
+		beating = false;
 	}
 }
