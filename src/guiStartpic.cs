@@ -9,7 +9,7 @@ public class guiStartpic : MonoBehaviour {
 
     public UISprite me;
     public float i;
-    bool okno;
+    bool animating;
 
 	void Start () {
 	
@@ -17,11 +17,11 @@ public class guiStartpic : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // okno is set while the coroutine runs, so only one animation cycle is active at a time; a
+        // animating is set while the coroutine runs, so only one cycle is active at a time; a
         // new one starts the frame after the last finishes.
-        if (!okno)
+        if (!animating)
         {
-            StartCoroutine(aaa(i));
+            StartCoroutine(bounce(i));
         }
 	}
     void OnClick()
@@ -40,9 +40,9 @@ public class guiStartpic : MonoBehaviour {
     /// Each frame is held for ii seconds; with ii = 0.1 a full 1-7-2 cycle of 12 frames takes 1.2
     /// seconds. The cycle ends on 2start so the next cycle's 1start continues the bounce.
     /// </summary>
-    IEnumerator aaa(float ii)
+    IEnumerator bounce(float ii)
     {
-        okno = true;
+        animating = true;
         me.spriteName = "1start";
         yield return new WaitForSeconds(ii);
         me.spriteName = "2start";
@@ -68,6 +68,6 @@ public class guiStartpic : MonoBehaviour {
         me.spriteName = "2start";
         yield return new WaitForSeconds(ii);
         // Clearing the flag last lets Update start the next cycle.
-        okno = false;
+        animating = false;
     }
 }
