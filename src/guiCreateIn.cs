@@ -2,15 +2,15 @@ using UnityEngine;
 using System.Collections;
 
 public class guiCreateIn : MonoBehaviour {
-	private bool aa;
+	private bool pressed;
 	/// <summary>
 	/// Static, so every crafting button shares one selected recipe.
 	/// </summary>
-	private static int bb;
+	private static int recipe;
 	public GameObject iN;
 
 
-	private float i;
+	private float elapsed;
 	// Use this for initialization
 	
 	void Start () {
@@ -21,13 +21,13 @@ public class guiCreateIn : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// Once any button is pressed, aa stays true, so iNB is refreshed once a second from then
+		// Once any button is pressed, pressed stays true, so iNB is refreshed once a second from then
 		// on.
-		if(aa){
-			i += Time.deltaTime;
-			if(i >= 1){
-				i = 0;
-				StartCoroutine(aaa());
+		if(pressed){
+			elapsed += Time.deltaTime;
+			if(elapsed >= 1){
+				elapsed = 0;
+				StartCoroutine(showRecipe());
 			}
 		}
 	}
@@ -35,26 +35,26 @@ public class guiCreateIn : MonoBehaviour {
 	void OnPress(bool p){
 		if(p){
 			if(gameObject.tag == "nguiCreate1"){
-				bb = 1;
-				aa = true;
+				recipe = 1;
+				pressed = true;
 			}
 			if(gameObject.tag == "nguiCreate2"){
-				bb = 2;
-				aa = true;
+				recipe = 2;
+				pressed = true;
 			}
 			if(gameObject.tag == "nguiCreate3"){
-				bb = 3;
-				aa = true;
+				recipe = 3;
+				pressed = true;
 			}
 		}else{
 			// Release sets 0, which hides all three iNB panels at the next tick.
-			bb = 0;
+			recipe = 0;
 
 		}
 	}
 
-	IEnumerator aaa(){
-		switch(bb){
+	IEnumerator showRecipe(){
+		switch(recipe){
 		case 0:
 			iN.GetComponent<guilist>().iNB[0].SetActive(false);
 			iN.GetComponent<guilist>().iNB[1].SetActive(false);
