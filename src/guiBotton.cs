@@ -3,7 +3,7 @@ using System.Collections;
 
 public class guiBotton : MonoBehaviour {
 	public guilist Guilist;
-	private bool aa;
+	private bool held;
 	/// <summary>
 	/// Units per second for left and right moves; a jump rises 1.1 times this per frame.
 	/// </summary>
@@ -26,14 +26,14 @@ public class guiBotton : MonoBehaviour {
 	void Update () {
 		// Starts a coroutine every frame while held, so moves are frame-rate scaled through
 		// Time.deltaTime.
-		if(aa){
+		if(held){
 			if(moveMath <= 3){
 				StartCoroutine(Move());
 			}
 			if(moveMath == 4){
-				StartCoroutine (jumpp (0.5f));
+				StartCoroutine (jump (0.5f));
 				testtime += Time.deltaTime;
-				aa = testtime < 1;
+				held = testtime < 1;
 			}
 		}
 	}
@@ -63,14 +63,14 @@ public class guiBotton : MonoBehaviour {
 				// "Time" toggles the pause: 0 pauses and shows box 0 and 17, 1 resumes and hides
 				// them.
 				if(gameObject.tag == "nguiBagstop"){
-					int bagth = PlayerPrefs.GetInt("Time");
-					if(bagth == 0){
+					int paused = PlayerPrefs.GetInt("Time");
+					if(paused == 0){
 						PlayerPrefs.SetInt("Time",1);
 						Time.timeScale = 0;
 						Guilist.box[0].SetActive(true);
 					Guilist.box[17].SetActive(true);
 					}
-					if(bagth == 1){
+					if(paused == 1){
 						PlayerPrefs.SetInt("Time",0);
 						Time.timeScale = 1;
 						Guilist.box[0].SetActive(false);
@@ -108,10 +108,10 @@ public class guiBotton : MonoBehaviour {
 			if(gameObject.tag == "nguiReturn"){
 				Guilist.box[9].SetActive(false);
 				PlayerPrefs.SetInt("GameOver",0);
-				int Le = PlayerPrefs.GetInt("Level");
+				int scene = PlayerPrefs.GetInt("Level");
 				// Scene index is level plus 3, so level 0 reloads scene 3.
-				Le += 3;
-				Application.LoadLevel(Le);
+				scene += 3;
+				Application.LoadLevel(scene);
 			}
 			if(gameObject.tag == "nguiExit"){
 				Guilist.box[9].SetActive(false);
@@ -128,17 +128,17 @@ public class guiBotton : MonoBehaviour {
 				PlayerPrefs.SetInt("Winner",0);
 				// Level is capped at 2 and the scene at 5; for example level 1 becomes 2 and loads
 				// scene 5, and level 2 stays 2 and reloads scene 5.
-				int aa = PlayerPrefs.GetInt("Level");
-				aa++;
-				if(aa >=2){
-					aa = 2;
+				int level = PlayerPrefs.GetInt("Level");
+				level++;
+				if(level >=2){
+					level = 2;
 				}
-				PlayerPrefs.SetInt("Level",aa);
-				aa += 3;
-				if(aa >=5){
-					aa = 5;
+				PlayerPrefs.SetInt("Level",level);
+				level += 3;
+				if(level >=5){
+					level = 5;
 				}
-				Application.LoadLevel(aa);
+				Application.LoadLevel(level);
 			}
 		}
 	}
@@ -147,33 +147,33 @@ public class guiBotton : MonoBehaviour {
 		if(b){
 			if(gameObject.tag == "nguiUP"){
 				moveMath = 0;
-				aa = true;
+				held = true;
 			}
 			if(gameObject.tag == "nguiDOWN"){
 				moveMath = 1;
-				aa = true;
+				held = true;
 			}
 			if(gameObject.tag == "nguiLEFT"){
 				moveMath = 2;
-				aa = true;
+				held = true;
 			}
 			if(gameObject.tag == "nguiRIGHT"){
 				moveMath = 3;
-				aa = true;
+				held = true;
 			}
 			// testtime grows each frame the jump is held, and the jump stops after one second.
 			if(gameObject.tag == "nguiJump"){
 				moveMath = 4;
 				testtime += Time.deltaTime;
 				if(testtime >= 1){
-					aa = false;
+					held = false;
 				}else{
-					aa = true;
+					held = true;
 				}
 				Debug.Log (testtime);
 			}
 		}else{
-			aa = false;
+			held = false;
 			people.GetComponent<playerAI>().playerstate = 0;
 			testtime = 0;
 		}
@@ -285,7 +285,7 @@ public class guiBotton : MonoBehaviour {
 	/// <summary>
 	/// Shows box 16 and holds player state 5 for i seconds, then returns to state 0.
 	/// </summary>
-	IEnumerator jumpp(float i){
+	IEnumerator jump(float i){
 		cam.GetComponent<guilist>().box[16].SetActive(true);
 		GameObject people = GameObject.FindWithTag ("player");
 		people.GetComponent<playerAI>().playerstate = 5;
