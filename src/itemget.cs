@@ -13,7 +13,7 @@ public class itemget : MonoBehaviour {
 	protected Animator item_Animator;
 
 	public GameObject nguiCam;
-	private int aa;
+	private int item;
 	// Use this for initialization
 	void Start () {
 
@@ -38,7 +38,7 @@ public class itemget : MonoBehaviour {
 			if(canbeget && tuch)
 			{
 				if(gameObject.tag == "skin"){
-					aa = 0;
+					item = 0;
 					// eat blocks a second pickup while getitem is still running.
 					if(!eat){
 						StartCoroutine(getitem(0.5f));
@@ -50,13 +50,13 @@ public class itemget : MonoBehaviour {
 					Destroy(gameObject);
 				}
 				if(gameObject.tag == "mao"){
-					aa = 1;
+					item = 1;
 					if(!eat){
 						StartCoroutine(getitem(0.5f));
 					}
 				}
 				if(gameObject.tag == "xxx"){
-					aa = 3;
+					item = 3;
 					if(!eat){
 						StartCoroutine(getitem(0.5f));
 					}
@@ -70,7 +70,7 @@ public class itemget : MonoBehaviour {
 					// Smart items can only be taken once the player has an ant.
 					if(playyy.GetComponent<playerAI>().haveant)
 					{
-						aa = 2;
+						item = 2;
 						// The guard holds until item_animation destroys the item, 0.8 s on.
 						if(!eat){
 						StartCoroutine(getitem(0.8f));
@@ -93,21 +93,21 @@ public class itemget : MonoBehaviour {
 	}
 
 
-	IEnumerator item_animation(float ss)
+	IEnumerator item_animation(float seconds)
 	{
 		Debug.Log("SS");
 		item_Animator.SetBool("byebye", true);
-		yield return new WaitForSeconds(ss);
+		yield return new WaitForSeconds(seconds);
 		Destroy(gameObject);
 	}
 
 	/// <summary>
 	/// Each case adds one to its stored count, capped at 9, and raises health by 5.
 	/// </summary>
-	IEnumerator getitem(float T)
+	IEnumerator getitem(float seconds)
 	{
 		eat = true;
-		switch(aa)
+		switch(item)
 		{
 		case 0:
 			// Example: Skin at 9 becomes 10, is clamped back to 9; health still gains 5.
@@ -171,7 +171,7 @@ public class itemget : MonoBehaviour {
 			StartCoroutine(item_animation(0.5f));
 			break;
 		}
-		yield return new WaitForSeconds(T);
+		yield return new WaitForSeconds(seconds);
 		eat = false;
 	}
 }
