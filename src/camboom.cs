@@ -8,12 +8,12 @@ using System.Collections;
 public class camboom : MonoBehaviour {
 	private float a;
 	private float b;
-	private float X;
-	private float Y;
+	private float from;
+	private float to;
 	public float AA;
 	public float BB;
 	public float ii;
-	private bool ok;
+	private bool shaking;
 	public bool ok1;
 	// Use this for initialization
 	
@@ -21,37 +21,37 @@ public class camboom : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// ok keeps a second shake from starting while one runs; ok1 is cleared at once so a request
-	/// fires only one shake.
+	/// shaking keeps a second shake from starting while one runs; ok1 is cleared at once so a
+	/// request fires only one shake.
 	/// </summary>
 	void FixedUpdate () {
 		if(ok1){
-			if(!ok){
-				StartCoroutine(move (ii));
+			if(!shaking){
+				StartCoroutine(shake (ii));
 			}
 		}
 	}
-	IEnumerator move(float i){
-		ok = true;
+	IEnumerator shake(float i){
+		shaking = true;
 		ok1 = false;
 		if(gameObject.transform.position.x > -7f){
 			if(gameObject.transform.position.x < 7f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("a3");
 			}
 		}
-		// X and Y are only re-rolled while inside the x and y bounds; outside them the previous
-		// pair is reused, and before any roll both are zero, giving no offset.
-		a = Random.Range(X , Y);
+		// from and to are only re-rolled while inside the x and y bounds; outside them the
+		// previous pair is reused, and before any roll both are zero, giving no offset.
+		a = Random.Range(from , to);
 		if(gameObject.transform.position.y > -4f){
 			if(gameObject.transform.position.y < 4f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("b3");
 			}
 		}
-		b = Random.Range(X , Y);
+		b = Random.Range(from , to);
 		gameObject.transform.Translate(a, b, 0);
 		yield return new WaitForSeconds (i);
 		// Each offset is reversed exactly, so the object ends where it began after all three
@@ -60,45 +60,45 @@ public class camboom : MonoBehaviour {
 		yield return new WaitForSeconds (i);
 		if(gameObject.transform.position.x > -7f){
 			if(gameObject.transform.position.x < 7f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("a3");
 			}
 		}
-		a = Random.Range(X , Y);
+		a = Random.Range(from , to);
 		if(gameObject.transform.position.y > -4f){
 			if(gameObject.transform.position.y < 4f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("b3");
 			}
 		}
-		b = Random.Range(X , Y);
+		b = Random.Range(from , to);
 		gameObject.transform.Translate(a, b, 0);
 		yield return new WaitForSeconds (i);
 		gameObject.transform.Translate(-a, -b, 0);
 		yield return new WaitForSeconds (i);
 		if(gameObject.transform.position.x > -7f){
 			if(gameObject.transform.position.x < 7f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("a3");
 			}
 		}
-		a = Random.Range(X , Y);
+		a = Random.Range(from , to);
 		if(gameObject.transform.position.y > -4f){
 			if(gameObject.transform.position.y < 4f){
-				X = Random.Range(AA , BB);
-				Y = Random.Range(AA , BB);
+				from = Random.Range(AA , BB);
+				to = Random.Range(AA , BB);
 				Debug.Log("b3");
 			}
 		}
-		b = Random.Range(X , Y);
+		b = Random.Range(from , to);
 		gameObject.transform.Translate(a, b, 0);
 		yield return new WaitForSeconds (i);
 		gameObject.transform.Translate(-a, -b, 0);
 		yield return new WaitForSeconds (i);
 		gameObject.transform.Translate(0, 0, 0);
-		ok = false;
+		shaking = false;
 	}
 }
