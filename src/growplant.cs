@@ -69,10 +69,7 @@ public class growplant : MonoBehaviour
 							id = PlayerPrefs.GetInt("Mao");
 							id--;
 							cam.GetComponent<guilist>().sprit[7].spriteName = "bronbox";
-							// The stored value is read and then overwritten with zero.
-							int id2 = PlayerPrefs.GetInt("trueCre");
-							id2 = 0;
-							PlayerPrefs.SetInt("trueCre",id2);
+							PlayerPrefs.SetInt("trueCre",0);
 							Debug.Log("Mao" + id);
 							PlayerPrefs.SetInt("Mao",id);
 							PlayerPrefs.SetInt("CreateOpen1",0);
@@ -94,9 +91,7 @@ public class growplant : MonoBehaviour
 							Guilist.box[3].SetActive(true);
 
 							cam.GetComponent<guilist>().sprit[12].color = Color.black;
-							int id2 = PlayerPrefs.GetInt("trueCre2");
-							id2 = 0;
-							PlayerPrefs.SetInt("trueCre2",id2);
+							PlayerPrefs.SetInt("trueCre2",0);
 
 							// Type 2 costs one Water and one SmartMao.
 							id = PlayerPrefs.GetInt("Water");
@@ -125,9 +120,7 @@ public class growplant : MonoBehaviour
 							cam.GetComponent<guilist>().sprit[9].spriteName = "bronbox";
 							Guilist.box[4].SetActive(true);
 							cam.GetComponent<guilist>().sprit[13].color = Color.black;
-							int id2 = PlayerPrefs.GetInt("trueCre3");
-							id2 = 0;
-							PlayerPrefs.SetInt("trueCre3",id2);
+							PlayerPrefs.SetInt("trueCre3",0);
 							// Type 3 costs one Grem and one Skin.
 							id = PlayerPrefs.GetInt("Grem");
 							id--;
@@ -149,8 +142,8 @@ public class growplant : MonoBehaviour
 					audio.PlayOneShot(pbgm[3]);
 					// While FirstHeart is 0 each clicked heart-type pickup shows oopsbox and
 					// pauses the game.
-					int a2 = PlayerPrefs.GetInt("FirstHeart");
-					if (a2 == 0)
+					int firstHeart = PlayerPrefs.GetInt("FirstHeart");
+					if (firstHeart == 0)
 					{
 						oopsbox.SetActive(true);
 						Time.timeScale = 0;
@@ -177,8 +170,8 @@ public class growplant : MonoBehaviour
 				if(hit.collider.tag == "xxx")
 				{
 					audio.PlayOneShot(pbgm[3]);
-					int a2 = PlayerPrefs.GetInt("FirstHeart");
-					if (a2 == 0)
+					int firstHeart = PlayerPrefs.GetInt("FirstHeart");
+					if (firstHeart == 0)
 					{
 						oopsbox.SetActive(true);
 						Time.timeScale = 0;
@@ -203,8 +196,8 @@ public class growplant : MonoBehaviour
 							Time.timeScale = 0;
 						}
 						else{
-							int ag = PlayerPrefs.GetInt("FirstHeart");
-							if (ag == 0)
+							int firstHeart = PlayerPrefs.GetInt("FirstHeart");
+							if (firstHeart == 0)
 							{
 								oopsbox.SetActive(true);
 								Time.timeScale = 0;
@@ -230,8 +223,8 @@ public class growplant : MonoBehaviour
 				if(hit.collider.tag == "skin")
 				{
 					audio.PlayOneShot(pbgm[3]);
-					int ag = PlayerPrefs.GetInt("FirstHeart");
-					if (ag == 0)
+					int firstHeart = PlayerPrefs.GetInt("FirstHeart");
+					if (firstHeart == 0)
 					{
 						oopsbox.SetActive(true);
 						Time.timeScale = 0;
