@@ -25,7 +25,7 @@ public class playerAI : MonoBehaviour
     public bool havewater;
     protected Animator player_Animator;
     public static int anima = 1;
-    bool tun;
+    bool inTurn;
     public GameObject firstDo;
     public AudioClip[] pbgm;
     public GameObject clossss;
@@ -74,7 +74,7 @@ public class playerAI : MonoBehaviour
             case 1:
                 // Climb animation plays only while inside a turn trigger; outside one, state 1
                 // keeps whatever flags were last set.
-                if (tun)
+                if (inTurn)
                 {
                     player_Animator.SetBool("pa", true);
                     player_Animator.SetBool("walkR", false);
@@ -283,7 +283,7 @@ public class playerAI : MonoBehaviour
     {
         if (other.gameObject.tag == "turn")
         {
-            tun = true;
+            inTurn = true;
             // Climbing is a manual upward translate with gravity off; walking (states 2 and 4)
             // turns gravity back on.
             if (playerstate == 1)
@@ -311,13 +311,13 @@ public class playerAI : MonoBehaviour
         }
         if (other.gameObject.tag == "indo")
         {
-            int htt = PlayerPrefs.GetInt("FirstDo");
+            int firstDoor = PlayerPrefs.GetInt("FirstDo");
             if (playerstate == 3)
             {
                 antcango = false;
                 // The first door entry with FirstDo 0 shows the tutorial and pauses instead of
                 // entering; whatever shows firstDo must set FirstDo for the door to work.
-                if (htt == 0)
+                if (firstDoor == 0)
                 {
                     firstDo.SetActive(true);
                     Time.timeScale = 0;
@@ -345,19 +345,19 @@ public class playerAI : MonoBehaviour
             if (playerstate == 1)
             {
                 PlayerPrefs.SetInt("Winner", 1);
-                int s = PlayerPrefs.GetInt("Level");
-                int e = PlayerPrefs.GetInt("OpenLevel");
+                int level = PlayerPrefs.GetInt("Level");
+                int open = PlayerPrefs.GetInt("OpenLevel");
                 // OpenLevel advances only when the level just won is the highest unlocked one, and
                 // is capped at 2, so replaying an earlier level unlocks nothing.
-                if (e == s)
+                if (open == level)
                 {
-                    e += 1;
-                    if (e > 2)
+                    open += 1;
+                    if (open > 2)
                     {
-                        e = 2;
+                        open = 2;
                     }
                 }
-                PlayerPrefs.SetInt("OpenLevel", e);
+                PlayerPrefs.SetInt("OpenLevel", open);
             }
         }
         if (other.gameObject.tag == "close")
@@ -373,7 +373,7 @@ public class playerAI : MonoBehaviour
     {
         if (other.gameObject.tag == "turn")
         {
-            tun = false;
+            inTurn = false;
         }
         if (other.gameObject.tag == "close")
         {
@@ -387,12 +387,12 @@ public class playerAI : MonoBehaviour
     }
 
     /// <summary>
-    /// Lifts by one frame's distance, at 1.5 times walk speed, then clears jumppp after ss seconds.
+    /// Lifts by one frame's distance, at 1.5 times walk speed, then clears jumppp after that many seconds.
     /// </summary>
-    IEnumerator jumping(float ss)
+    IEnumerator jumping(float seconds)
     {
         transform.Translate(0, Time.deltaTime * playerspeed*1.5f, 0);
-        yield return new WaitForSeconds(ss);
+        yield return new WaitForSeconds(seconds);
         jumppp = false;
     }
 }
