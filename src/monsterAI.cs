@@ -92,28 +92,28 @@ public class monsterAI : MonoBehaviour {
 		}
 		
 	}
-	void OnTriggerStay(Collider atk)
+	void OnTriggerStay(Collider other)
 	{
 		
-		if(atk.gameObject.tag == "flower")
+		if(other.gameObject.tag == "flower")
 		{
 			// ded keeps growing while a flower touches, so damage per frame rises over time.
 			ded += Time.deltaTime;
-			nowtag = atk.gameObject;
+			nowtag = other.gameObject;
 			// Example: after 2 s of contact ded is about 2, so 2 hp are lost per frame.
 			hp -= (int)ded;
 			state = 1;	
 		}
-		else if(atk.gameObject.tag == "player")
+		else if(other.gameObject.tag == "player")
 		{
-			nowtag = atk.gameObject;
+			nowtag = other.gameObject;
 			// ssss starts at cd, so the first contact hurts at once; after that every 5 s.
 			ssss += Time.deltaTime;
 			if(ssss > cd)
 			{
 				// Each hit lowers health by 5.
 				nguiCam.GetComponent<guiPic>().i = nguiCam.GetComponent<guiPic>().i - 5;
-				StartCoroutine(werrning(0.4f));
+				StartCoroutine(warning(0.4f));
 				nguiCam.GetComponent<guilist>().box[15].SetActive(true);
 				ssss = 0;
 			}
@@ -127,16 +127,16 @@ public class monsterAI : MonoBehaviour {
 		
 		
 	}
-	void OnTriggerExit(Collider mov)
+	void OnTriggerExit(Collider other)
 	{
-		if(mov.gameObject.tag == "player")
+		if(other.gameObject.tag == "player")
 		{
 			// Only the player's exit destroys the body clone that attack faces.
 			Destroy(boddddy);
 			state = 0;
 			
 		}
-		if(mov.gameObject.tag == "flower")
+		if(other.gameObject.tag == "flower")
 		{
 			state = 0;
 		}
@@ -173,7 +173,7 @@ public class monsterAI : MonoBehaviour {
 	/// <summary>
 	/// Cycles warning4 down to warning1 and back, then hides; seven steps of i seconds.
 	/// </summary>
-	IEnumerator werrning(float i)
+	IEnumerator warning(float i)
 	{
 		werrnbox.SetActive(true);
 		werrn.spriteName = "warning4";
