@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class cfllow: MonoBehaviour {
 
-	private Transform fllow;
+	private Transform player;
 	private Transform myself;
 	private  Vector3 tmp;
 
@@ -18,32 +18,32 @@ public class cfllow: MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		fllow = GameObject.FindWithTag ("player").transform;
+		player = GameObject.FindWithTag ("player").transform;
 		myself = gameObject.transform;
 	}
 	
 	// Update is called once per frame  搜影機追蹤主角並且以中心軸來追蹤
 	void Update () 
 	{ 
-		tmp.x = fllow.position.x;
-		tmp.y = fllow.position.y;
+		tmp.x = player.position.x;
+		tmp.y = player.position.y;
 		tmp.z = myself.position.z;
 
 
 		// Clamps x to [clocklx, clockrx]; clocklx must not exceed clockrx, or the right bound
 		// wins.
-		if(fllow.position.x < clocklx){
+		if(player.position.x < clocklx){
 			tmp.x = clocklx;
 		}
-		if(fllow.position.x > clockrx){
+		if(player.position.x > clockrx){
 			tmp.x = clockrx;
 		}
 
 		// With clockdy = 0 and clockuy = 5, a player at y = 7 gives a camera y of 5.
-		if(fllow.position.y < clockdy){
+		if(player.position.y < clockdy){
 			tmp.y = clockdy;
 		}
-		if(fllow.position.y > clockuy){
+		if(player.position.y > clockuy){
 			tmp.y = clockuy;
 		}
 
