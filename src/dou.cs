@@ -8,7 +8,7 @@ public class dou : MonoBehaviour {
 	public int ove;
 	public int ove2;
 	public int ove3;
-	private int overh;
+	private int meter;
 	public GameObject gcam;
 	public GameObject[] douuu;
 	
@@ -22,23 +22,23 @@ public class dou : MonoBehaviour {
 	void Update () 
 	{
 		// Health is read from guiPic.i on the object tagged "nguiCamera".
-		overh = gcam.GetComponent<guiPic>().i;
+		meter = gcam.GetComponent<guiPic>().i;
 		// Release is permanent: nothing sets the bodies kinematic again when health recovers.
-		if(overh<ove){
+		if(meter<ove){
 			douuu[1].rigidbody.isKinematic = false;
 			douuu[1].rigidbody.useGravity  = true;
 			douuu[0].rigidbody.isKinematic = false;
 			douuu[0].rigidbody.useGravity  = true;
 		}
 		
-		if(overh<ove2){
+		if(meter<ove2){
 			douuu[2].rigidbody.isKinematic = false;
 			douuu[2].rigidbody.useGravity  = true;
 			douuu[3].rigidbody.isKinematic = false;
 			douuu[3].rigidbody.useGravity  = true;
 		}
 
-		if(overh<ove3){
+		if(meter<ove3){
 			douuu[4].rigidbody.isKinematic = false;
 			douuu[4].rigidbody.useGravity  = true;
 			douuu[5].rigidbody.isKinematic = false;

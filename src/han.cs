@@ -8,7 +8,7 @@ public class han : MonoBehaviour
 	public int ove;
 	public int ove2;
 	public int ove3;
-	private int overh;
+	private int meter;
 	public GameObject gcam;
 	public GameObject[] hanhan;
 
@@ -21,35 +21,35 @@ public class han : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		overh = gcam.GetComponent<guiPic>().i;
+		meter = gcam.GetComponent<guiPic>().i;
 		// When health equals a threshold neither branch runs and the group keeps its state.
-		if(overh > ove){
+		if(meter > ove){
 			for(int i=0; i<10; i++){
 				hanhan[i].SetActive(true);
 			}
 		}
-		if(ove > overh){
+		if(ove > meter){
 			for(int i=0; i<10; i++){
 				hanhan[i].SetActive(false);
 			}
 		}
 
-		if(overh > ove2){
+		if(meter > ove2){
 			for(int i=10; i<20; i++){
 				hanhan[i].SetActive(true);
 			}
 		}
-		if(overh < ove2){
+		if(meter < ove2){
 			for(int i=10; i<20; i++){
 				hanhan[i].SetActive(false);
 			}
 		}
-		if(overh > ove3){
+		if(meter > ove3){
 			for(int i=20; i<30; i++){
 				hanhan[i].SetActive(true);
 			}
 		}
-		if(overh < ove3){
+		if(meter < ove3){
 			for(int i=20; i<30; i++){
 				hanhan[i].SetActive(false);
 			}
