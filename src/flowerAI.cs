@@ -4,7 +4,7 @@ public class flowerAI: MonoBehaviour
 {
 	protected Animator plant_Animator;
 	public float cd = 1f;
-	private float kk;
+	private float growTime;
 	public float qq;
 	public GameObject pos;
 	private Vector3 ggg;
@@ -21,15 +21,15 @@ public class flowerAI: MonoBehaviour
 
 	void Update () 
 	{
-		// kk tracks growth, qq lifetime; the plant is removed after 15 seconds.
-		kk += Time.deltaTime;
+		// growTime tracks growth, qq lifetime; the plant is removed after 15 seconds.
+		growTime += Time.deltaTime;
 		qq += Time.deltaTime;
 		
-		if( kk > cd)
+		if( growTime > cd)
 		{
 			plant_Animator.SetBool("growok",true);
-			// Setting kk to 2 keeps it above the default cd of 1, so the flag stays set.
-			kk=2f;
+			// Setting growTime to 2 keeps it above the default cd of 1, so the flag stays set.
+			growTime=2f;
 		}
 		if(qq > 15f)
 		{

@@ -7,7 +7,7 @@ public class turnman : MonoBehaviour {
 
     protected Animator plant_Animator;
     public float cd = 1;
-    float kk;
+    float growTime;
 
 	// Use this for initialization
 	void Start () {
@@ -16,13 +16,13 @@ public class turnman : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        kk += Time.deltaTime;
-        if (kk > cd)
+        growTime += Time.deltaTime;
+        if (growTime > cd)
         {
             plant_Animator.SetBool("growok", true);
-            // Setting kk to 2 rather than 0 keeps it above the default cd of 1, so the flag is
+            // Setting growTime to 2 rather than 0 keeps it above the default cd of 1, so the flag is
             // just set again each frame rather than retriggered on a timer.
-            kk = 2;
+            growTime = 2;
         }
 	}
 }
