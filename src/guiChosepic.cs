@@ -7,16 +7,16 @@ using UnityEngine;
 public class guiChosepic : MonoBehaviour {
 	public UISprite[] pic;
 	public GameObject[] box;
-	private int ii;
+	private int openLevel;
 	// Use this for initialization
 	void Start () {
 		// Read once, so unlocks made while this screen is open are not seen.
-		ii = PlayerPrefs.GetInt("OpenLevel");
+		openLevel = PlayerPrefs.GetInt("OpenLevel");
 	}
 	
 	void FixedUpdate () {
-		int i = PlayerPrefs.GetInt("Level");
-		switch(i){
+		int level = PlayerPrefs.GetInt("Level");
+		switch(level){
 		case 0:
 			pic[0].spriteName = "LV1";
 			pic[1].spriteName = "Stage1";
@@ -53,13 +53,13 @@ public class guiChosepic : MonoBehaviour {
 		}
 		// Boxes 0 and 1 are only shown for levels within the unlocked range; "OpenLevel" 0 hides
 		// both.
-		switch(ii){
+		switch(openLevel){
 		case 0:
 			box[0].SetActive(false);
 			box[1].SetActive(false);
 			break;
 		case 1:
-			switch(i){
+			switch(level){
 			case 0:
 				box[0].SetActive(true);
 				box[1].SetActive(false);
@@ -71,7 +71,7 @@ public class guiChosepic : MonoBehaviour {
 			}
 			break;
 		case 2:
-			switch(i){
+			switch(level){
 			case 0:
 				box[0].SetActive(true);
 				box[1].SetActive(false);
