@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class guiLoading : MonoBehaviour {
-	private float i;
+	private float elapsed;
 	private int thistime;
 	// Use this for initialization
 	void Start () {
@@ -11,13 +11,13 @@ public class guiLoading : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		i += Time.deltaTime;
-		if(i >= thistime){
-			int a = PlayerPrefs.GetInt("Level");
-			Debug.Log(a);
+		elapsed += Time.deltaTime;
+		if(elapsed >= thistime){
+			int level = PlayerPrefs.GetInt("Level");
+			Debug.Log(level);
 			// Level plus 3 gives the level scene, as in guiBotton.
-			a += 3;
-			Application.LoadLevel(a);
+			level += 3;
+			Application.LoadLevel(level);
 		}
 	}
 }
