@@ -9,7 +9,7 @@ public class riverscrip : MonoBehaviour
 {
     public int rstate;
     protected Animator river_Animator;
-    float ss;
+    float elapsed;
     public float cd = 4;
     public float cd2 = 10;
     public GameObject[] rivvv;
@@ -45,17 +45,17 @@ public class riverscrip : MonoBehaviour
             case 4:
                 break;
         }
-        ss += Time.deltaTime;
-        // rg is started before rstate changes, so it sees the old state and sets g1 for the first
+        elapsed += Time.deltaTime;
+        // rise is started before rstate changes, so it sees the old state and sets g1 for the first
         // rise and g2 for the second.
-        if (ss > cd && rstate==0)
+        if (elapsed > cd && rstate==0)
         {
-            StartCoroutine(rg(0.5f));
+            StartCoroutine(rise(0.5f));
             rstate = 1;
         }
-        if (ss > cd2 && rstate == 1)
+        if (elapsed > cd2 && rstate == 1)
         {
-            StartCoroutine(rg(0.5f));
+            StartCoroutine(rise(0.5f));
             rstate = 2;
         }
 	}
@@ -67,7 +67,7 @@ public class riverscrip : MonoBehaviour
             Destroy(other.gameObject);
         }
     }
-    IEnumerator rg(float ss)
+    IEnumerator rise(float seconds)
     {
         if (rstate == 0)
         {
@@ -77,6 +77,6 @@ public class riverscrip : MonoBehaviour
         {
             river_Animator.SetBool("g2", true);
         }
-        yield return new WaitForSeconds(ss);
+        yield return new WaitForSeconds(seconds);
     }
 }
