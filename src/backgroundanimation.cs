@@ -4,7 +4,7 @@ public class backgroundanimation : MonoBehaviour
 {
 	protected Animator back_Animator;
 	public float cd = 2f;
-	private float d;
+	private float elapsed;
 	// Use this for initialization
 	void Start () 
 	{
@@ -17,9 +17,9 @@ public class backgroundanimation : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		d += Time.deltaTime;
-		// Once d reaches cd the flag is set every frame; d is never reset.
-		if(d >= cd){
+		elapsed += Time.deltaTime;
+		// Once elapsed reaches cd the flag is set every frame; elapsed is never reset.
+		if(elapsed >= cd){
 			back_Animator.SetBool("stayss", true); 
 		}
 	}

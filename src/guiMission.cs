@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class guiMission : MonoBehaviour {
-	private float i;
+	private float elapsed;
 	// Use this for initialization
 	void Start () {
 	
@@ -11,10 +11,10 @@ public class guiMission : MonoBehaviour {
 	void Update () {
 		// Hides the pop-up after 3 seconds of scaled time and resets so it counts again when
 		// re-shown.
-		i += Time.deltaTime;
-		if(i >= 3){
+		elapsed += Time.deltaTime;
+		if(elapsed >= 3){
 			gameObject.SetActive(false);
-			i = 0;
+			elapsed = 0;
 		}
 	}
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 public class guifive : MonoBehaviour
 {
 
-    float i;
+    float elapsed;
     public float a;
     public bool newlight;
 	void Start () {
@@ -18,10 +18,10 @@ public class guifive : MonoBehaviour
 	void Update () {
         // The counter survives deactivation but is reset before hiding, so each activation lasts a
         // full a seconds.
-        i += Time.deltaTime;
-        if (i >= a)
+        elapsed += Time.deltaTime;
+        if (elapsed >= a)
         {
-            i = 0;
+            elapsed = 0;
             gameObject.SetActive(false);
         }
 	}
