@@ -11,7 +11,7 @@ public class balckkkk : MonoBehaviour
 	void Start () 
 	{
 		// Requires an object tagged "player" at start, or later frames fail.
-		pl = GameObject.FindGameObjectWithTag("player").gameObject;
+		pl = GameObject.FindGameObjectWithTag("player");
 	}
 	
 	// Update is called once per frame

@@ -15,7 +15,7 @@ public class dou : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		gcam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject; 
+		gcam = GameObject.FindGameObjectWithTag("nguiCamera"); 
 	}
 	
 	// Update is called once per frame

@@ -10,7 +10,7 @@ public class gbwsystem : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		pppp = GameObject.FindGameObjectWithTag("player").gameObject;
+		pppp = GameObject.FindGameObjectWithTag("player");
 	}
 	
 	// Update is called once per frame

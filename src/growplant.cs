@@ -26,9 +26,9 @@ public class growplant : MonoBehaviour
 
 	void Start () 
 	{
-		cam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject;
+		cam = GameObject.FindGameObjectWithTag("nguiCamera");
 		clockz = -3f;
-		kammm = GameObject.FindGameObjectWithTag("MainCamera").gameObject;
+		kammm = GameObject.FindGameObjectWithTag("MainCamera");
 	}
 
 	void Update () 

@@ -18,7 +18,7 @@ public class guiBotton : MonoBehaviour {
 	// Use this for initialization
 	private float testtime;
 	void Start () {
-		cam = GameObject.FindGameObjectWithTag ("nguiCamera").gameObject;
+		cam = GameObject.FindGameObjectWithTag ("nguiCamera");
 
 	}
 	

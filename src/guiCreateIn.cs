@@ -14,7 +14,7 @@ public class guiCreateIn : MonoBehaviour {
 	// Use this for initialization
 	
 	void Start () {
-		iN = GameObject.FindGameObjectWithTag ("nguiCamera").gameObject;
+		iN = GameObject.FindGameObjectWithTag ("nguiCamera");
 
 	}
 	

@@ -20,7 +20,7 @@ public class guiHeart : MonoBehaviour {
 	// Use this for initialization
 	
 	void Start () {
-		guiCam = GameObject.FindGameObjectWithTag ("nguiCamera").gameObject;
+		guiCam = GameObject.FindGameObjectWithTag ("nguiCamera");
 		aa = 0.2f;
 	}
 

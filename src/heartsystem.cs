@@ -12,7 +12,7 @@ public class heartsystem : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		guiCam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject;
+		guiCam = GameObject.FindGameObjectWithTag("nguiCamera");
 	}
 	
 	// Update is called once per frame

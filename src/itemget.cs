@@ -19,8 +19,8 @@ public class itemget : MonoBehaviour {
 
 		canbeget = false;
 		tuch = false;
-		playyy = GameObject.FindGameObjectWithTag("player").gameObject;
-		nguiCam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject;
+		playyy = GameObject.FindGameObjectWithTag("player");
+		nguiCam = GameObject.FindGameObjectWithTag("nguiCamera");
 		item_Animator = GetComponentInChildren<Animator>();
 	}
 	

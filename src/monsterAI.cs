@@ -38,7 +38,7 @@ public class monsterAI : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		nguiCam = GameObject.FindGameObjectWithTag("nguiCamera").gameObject;
+		nguiCam = GameObject.FindGameObjectWithTag("nguiCamera");
 		state = 0;
 		// start is this transform, so the Lerp below always begins from the current position.
 		start = gameObject.transform;
