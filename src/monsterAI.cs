@@ -162,11 +162,11 @@ public class monsterAI : MonoBehaviour {
 			return;
 		}
 		
-		if(nowtag.gameObject.tag == "player"){
+		if(nowtag.tag == "player"){
 			// Faces the body clone made on the player's entry.
 			gameObject.transform.LookAt(boddddy.transform);		
 		}
-		if(nowtag.gameObject.tag == "flower"){
+		if(nowtag.tag == "flower"){
 			gameObject.transform.LookAt(nowtag.transform);			
 		}
 	}
